@@ -1,0 +1,9 @@
+namespace Swan.IPCAS.Command
+{
+    /// <summary>
+    /// 探测接口
+    /// </summary>
+    class Detection
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Swan.IPCAS.Command
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class Update
+    {
+    }
+}
