@@ -80,6 +80,11 @@ public class CommandType
     public static readonly byte PlayControl = 0x33;
 
     /// <summary>
+    /// 广播终端地址（全部终端）
+    /// </summary>
+    public const int BroadcastPointID = 65535;
+
+    /// <summary>
     /// 判断终端配置命令。
     /// </summary>
     public static bool IsConfig(byte command)
