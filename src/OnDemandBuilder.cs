@@ -123,8 +123,9 @@ namespace Swan.IPCAS.Command
 
             if(encoding==GB2312)
             {
-                // GB2312 is not built into .NET 7 by default; without a registered code-page
-                // provider this throws.
+                // GB2312 is not built into .NET 7 by default, so the code-page provider is
+                // registered first.
+                Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
                 Encoding gb2 = Encoding.GetEncoding(GB2312);
                 head = gb2.GetBytes(mediaName);
             }

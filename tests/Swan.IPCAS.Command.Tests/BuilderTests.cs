@@ -154,6 +154,13 @@ public class BuilderTests
     }
 
     [Fact]
+    public void MusicNameEncodesInUtf8OrGb2312()
+    {
+        Assert.Equal(new byte[] { 0x12, 0x06, 0xE6, 0xAD, 0x8C, 0xE6, 0x9B, 0xB2 }, OnDemandBuilder.MusicName("歌曲", OnDemandBuilder.UTF8));
+        Assert.Equal(new byte[] { 0x12, 0x04, 0xB8, 0xE8, 0xC7, 0xFA }, OnDemandBuilder.MusicName("歌曲", OnDemandBuilder.GB2312));
+    }
+
+    [Fact]
     public void OnDemandFilterMatchesOnlyItsOwnSubCommand()
     {
         byte[] pause = OnDemandBuilder.CreateMessage(300, new byte[] { OnDemandSubCmd.OnDemandPause });
