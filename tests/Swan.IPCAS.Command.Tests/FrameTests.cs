@@ -36,7 +36,7 @@ public class FrameTests
 
         byte[] hpbacp = CommandHandler.BuildHPBCP(HeadType.HostToTerm, 300, 7, CommandType.Config, new byte[] { 0x01 });
         hpbacp[1] = ProtocolTypes.HPBACP[1];
-        hpbacp[^1] ^= ProtocolTypes.HPBCP[1];
+        hpbacp[^1] ^= (byte)(ProtocolTypes.HPBCP[1] ^ ProtocolTypes.HPBACP[1]);
         Assert.True(CommandHandler.EvenOddCheck(hpbacp));
         Assert.False(CommandHandler.IsHPBCP(hpbacp));
     }
