@@ -70,9 +70,9 @@ public static class CommandHandler
     /// </summary>
     public static bool IsHPBCP(byte[] message)
     {
-        // The header is 11 bytes and the check byte adds 1, so an empty-body packet is 12 bytes.
-        // That size fails this strictly-greater test.
-        if (message.Length > 12)
+        // The header is 11 bytes and the check byte adds 1, so an empty-body packet is 12 bytes,
+        // the shortest that passes.
+        if (message.Length >= 12)
         {
             if (EvenOddCheck(message))
             {

@@ -28,7 +28,7 @@ namespace Swan.IPCAS.Command
         public static byte[] HeartbeatPacket(byte[] headType, int target, int sources, byte[] data)
         {
 
-            return CommandHandler.BuildHPBCP(HeadType.PcToHost, target, sources, CommandType.HeartbeatPacketControl, data);
+            return CommandHandler.BuildHPBCP(headType, target, sources, CommandType.HeartbeatPacketControl, data);
         }
 
 

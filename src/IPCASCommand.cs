@@ -19,7 +19,7 @@ public class IPCASCommand : IIPCASCommand
     /// </summary>
     public Task Scan(int times, int delay, string ip = null, int port = 0)
     {
-        // The client is captured by the task and never disposed.
+        // The client is captured by the task and disposed when its sends end.
         UdpClient udpClient = new UdpClient();
         IPEndPoint iPEndPoint;
         if (ip == null)
@@ -42,6 +42,7 @@ public class IPCASCommand : IIPCASCommand
                 Task.Delay(delay).Wait();
                 times--;
             }
+            udpClient.Dispose();
         });
     }
 

@@ -60,7 +60,7 @@ public class BuilderTests
 
         { "CameraBuilder.CameraControlCmd", CameraBuilder.CameraControlCmd(1, 2, 3, 4, 5, 7), HeadType.PcToHost, 0, 0, CommandType.CameraControl, new byte[] { 1, 2, 3, 4, 5 } },
 
-        { "HeartbeatPacketBuilder.HeartbeatPacket", HeartbeatPacketBuilder.HeartbeatPacket(HeadType.PcToHost, 300, 7, new byte[] { 0x01 }), HeadType.PcToHost, 300, 7, CommandType.HeartbeatPacketControl, new byte[] { 0x01 } },
+        { "HeartbeatPacketBuilder.HeartbeatPacket", HeartbeatPacketBuilder.HeartbeatPacket(HeadType.TermToHost, 300, 7, new byte[] { 0x01 }), HeadType.TermToHost, 300, 7, CommandType.HeartbeatPacketControl, new byte[] { 0x01 } },
         { "HeartbeatPacketBuilder.ServerHeartbeat", HeartbeatPacketBuilder.ServerHeartbeat(0x02), H, B, 0, CommandType.HeartbeatPacketControl, new byte[] { 0x02 } },
 
         { "IDCoddingBuilder.HostAll", IDCoddingBuilder.HostAll(300, 7), H, B, 0, CommandType.IDCoddingControl, new byte[] { 0x01, 0x2C } },
