@@ -6,7 +6,7 @@ using static Swan.IPCAS.Command.Tests.Packets;
 namespace Swan.IPCAS.Command.Tests;
 
 /// <summary>
-/// Jobs 6, 8 and 12-23: the packet builders and readers.
+/// The packet builders and readers.
 /// </summary>
 public class BuilderTests
 {

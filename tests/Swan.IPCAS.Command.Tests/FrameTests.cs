@@ -5,7 +5,7 @@ using Xunit;
 namespace Swan.IPCAS.Command.Tests;
 
 /// <summary>
-/// Jobs 1-3: framing, reading and logging a packet.
+/// Framing, reading and logging a packet.
 /// </summary>
 public class FrameTests
 {
