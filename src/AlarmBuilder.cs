@@ -36,9 +36,8 @@ namespace Swan.IPCAS.Command
         public static byte[] StopAlarmCmd()
         {
             byte[] subCmd = new byte[] { AlarmStop };
-            // Sent to 65535 with command ID 0; the other broadcast builders use
-            // CommandType.BroadcastPointID for the target.
-            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, 65535, 0, CommandType.AlarmControl, subCmd);
+            // Sent to the broadcast ID with command ID 0.
+            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, CommandType.BroadcastPointID, 0, CommandType.AlarmControl, subCmd);
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace Swan.IPCAS.Command
         /// <summary>
         /// The data is one zero byte.
         /// </summary>
-        public static byte[] CheckCmd(byte[] headType, int commandId, int targetId = 65535)
+        public static byte[] CheckCmd(byte[] headType, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             byte[] subCmd = new byte[1];
             return CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, subCmd);
@@ -104,7 +104,7 @@ namespace Swan.IPCAS.Command
         /// A positive port adds it as two bytes after InitEnum; zero or a negative port sends
         /// InitEnum alone.
         /// </summary>
-        public static byte[] EnumCmd(byte[] headType, int commandId = 0, int targetId = 65535, int port = 0)
+        public static byte[] EnumCmd(byte[] headType, int commandId = 0, int targetId = CommandType.BroadcastPointID, int port = 0)
         {
             if (port > 0)
             {
@@ -131,7 +131,7 @@ namespace Swan.IPCAS.Command
         /// <param name="commandId"></param>
         /// <param name="targetId"></param>
         /// <returns></returns>
-        public static byte[] LanguageConfCmd(byte[] headType, Language languageId, int commandId, int targetId = 65535)
+        public static byte[] LanguageConfCmd(byte[] headType, Language languageId, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             byte[] subCmd = new byte[] { ConfigType.LanguageConf, (byte)languageId };
             return CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, subCmd);
@@ -145,7 +145,7 @@ namespace Swan.IPCAS.Command
         /// <param name="commandId"></param>
         /// <param name="targetId"></param>
 
-        public static byte[] MicSensitivity(byte[] headType, int sensitivity, int commandId, int targetId = 65535)
+        public static byte[] MicSensitivity(byte[] headType, int sensitivity, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             // The cast keeps only the low 8 bits; 300 is sent as 44.
             byte[] subCmd = new byte[] { ConfigType.MicSensitivity, (byte)sensitivity };
@@ -160,7 +160,7 @@ namespace Swan.IPCAS.Command
         /// <param name="commandId"></param>
         /// <param name="targetId"></param>
         /// <returns></returns>
-        public static byte[] VolConfCmd(byte[] headTyep, int Vol, int commandId, int targetId = 65535)
+        public static byte[] VolConfCmd(byte[] headTyep, int Vol, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             VolumeMap volumeMap = VolumeMap.GetInstence();
             // The sent byte is the mapped entry, not Vol itself.
@@ -180,7 +180,7 @@ namespace Swan.IPCAS.Command
         /// <param name="commandId"></param>
         /// <param name="targetId"></param>
         /// <returns></returns>
-        public static byte[] EQConfigCmd(byte[] headTyep, EQ eq, int value, int frequency, int bandwidth, int commandId, int targetId = 65535)
+        public static byte[] EQConfigCmd(byte[] headTyep, EQ eq, int value, int frequency, int bandwidth, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             // No ConfigType byte precedes the data; the EQ value itself comes first, and each int
             // is cut to its low byte.
@@ -188,7 +188,7 @@ namespace Swan.IPCAS.Command
 
         }
 
-        public static byte[] AGEOrMUTEConfig(byte[] headType, int data, int commandId, int targetId = 65535)
+        public static byte[] AGEOrMUTEConfig(byte[] headType, int data, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             // One data byte follows AGCAndMUTE, truncated to 8 bits.
             return CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, new byte[] { ConfigType.AGCAndMUTE, (byte)data });
@@ -234,14 +234,14 @@ namespace Swan.IPCAS.Command
         /// <param name="commandId"></param>
         /// <param name="targetId"></param>
         /// <returns></returns>
-        public static byte[] DateCofigCmd(byte[] headType, int dateType, int dateData, int commandId, int targetId = 65535)
+        public static byte[] DateCofigCmd(byte[] headType, int dateType, int dateData, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             // The caller gives the selector byte; the value is cut to one byte, so a year cannot
             // be sent through this overload.
             return CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, new byte[] { (byte)dateType, (byte)dateData });
         }
 
-        public static byte[] DateCofigCmd(byte[] headType, DateCmdType dateType, int dateData, int commandId, int targetId = 65535)
+        public static byte[] DateCofigCmd(byte[] headType, DateCmdType dateType, int dateData, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             List<byte> date = new List<byte>();
 
@@ -264,7 +264,7 @@ namespace Swan.IPCAS.Command
         /// Sends the full timestamp in one packet: YearConf, year high, year low, month, day, hour,
         /// minute, second, 8 data bytes.
         /// </summary>
-        public static byte[] DateCofigCmd(byte[] headType, DateTime dateTime, int commandId, int targetId = 65535)
+        public static byte[] DateCofigCmd(byte[] headType, DateTime dateTime, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             List<byte> date = new List<byte>();
 
@@ -330,7 +330,7 @@ namespace Swan.IPCAS.Command
         /// <param name="commandId"></param>
         /// <param name="targetId"></param>
         /// <returns></returns>
-        public static byte[] AudioParametersConfCmd(byte[] headType, BitsPerSample audioDigits, SampleRate samplingRate, AudioMode mode, int commandId, int targetId = 65535)
+        public static byte[] AudioParametersConfCmd(byte[] headType, BitsPerSample audioDigits, SampleRate samplingRate, AudioMode mode, int commandId, int targetId = CommandType.BroadcastPointID)
         {
             // The enum values are cast straight to bytes, so they must fit in a byte.
             byte[] subCmd = new byte[] { ConfigType.TermParametersConf, (byte)audioDigits, (byte)samplingRate, (byte)mode };
@@ -361,7 +361,7 @@ namespace Swan.IPCAS.Command
         /// <param name="TargetId"></param>
         /// <param name="connamdId"></param>
         /// <returns></returns>
-        public static byte[] PowerOnCmd(int TargetId = 65535, int connamdId = 0)
+        public static byte[] PowerOnCmd(int TargetId = CommandType.BroadcastPointID, int connamdId = 0)
         {
             byte[] headType = HeadType.HostToTerm;
             // 0x01 powers on and 0x00 powers off; both defaults target 65535 with the
@@ -375,7 +375,7 @@ namespace Swan.IPCAS.Command
         /// <param name="TargetId"></param>
         /// <param name="connamdId"></param>
         /// <returns></returns>
-        public static byte[] PowerOffCmd(int TargetId = 65535, int connamdId = 0)
+        public static byte[] PowerOffCmd(int TargetId = CommandType.BroadcastPointID, int connamdId = 0)
         {
             byte[] headType = HeadType.HostToTerm;
             return CommandHandler.BuildHPBCP(headType, TargetId, connamdId, CommandType.Config, new byte[] { ConfigType.PowerControl, 0X00 });

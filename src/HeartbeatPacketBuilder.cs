@@ -40,7 +40,7 @@ namespace Swan.IPCAS.Command
         public static byte[] ServerHeartbeat(byte data)
         {
             // Broadcast to 65535 from source 0, with one status byte.
-            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, 65535, 0, CommandType.HeartbeatPacketControl, new byte[] { data });
+            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, CommandType.BroadcastPointID, 0, CommandType.HeartbeatPacketControl, new byte[] { data });
         }
     }
 }

@@ -31,7 +31,7 @@ public class IPCASCommand : IIPCASCommand
             iPEndPoint = new IPEndPoint(IPAddress.Parse(ip), port);
         }
         // Destination 65535 addresses every terminal.
-        byte[] message = ConfigBuilder.EnumCmd(HeadType.HostToTerm, 0, 65535, 0);
+        byte[] message = ConfigBuilder.EnumCmd(HeadType.HostToTerm, 0, CommandType.BroadcastPointID, 0);
         return new Task(() =>
         {
             // The scan is sent times times with delay milliseconds between sends. If times is zero

@@ -165,7 +165,7 @@ namespace Swan.IPCAS.Command
             List<byte> data = new List<byte>();
             data.Add(OnDemandSubCmd.RefreshDb);
             // Broadcast to 65535 from PC to terminal, asking it to refresh its on-demand database.
-            var buffer = CommandHandler.BuildHPBCP(HeadType.PcToTerm, 65535, 0, CommandType.OnDemand, data.ToArray());
+            var buffer = CommandHandler.BuildHPBCP(HeadType.PcToTerm, CommandType.BroadcastPointID, 0, CommandType.OnDemand, data.ToArray());
             return buffer;
         }
 

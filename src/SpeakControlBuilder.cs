@@ -17,7 +17,7 @@ public class SpeakControlBuilder
         // Broadcasts to every terminal: destination 65535 is the all-ones 16-bit address, the
         // largest value BuildHPBCP accepts. The first data byte 0 is the sub-command and start is
         // the on/off flag. commandId is not placed in the packet.
-        return CommandHandler.BuildHPBCP(HeadType.HostToTerm, 65535, 0, CommandType.SpeakControl, new byte[] { 0, start });
+        return CommandHandler.BuildHPBCP(HeadType.HostToTerm, CommandType.BroadcastPointID, 0, CommandType.SpeakControl, new byte[] { 0, start });
     }
 
     /// <summary>
@@ -157,7 +157,7 @@ public class SpeakControlBuilder
     public static byte[] HostIssusStatusCount(byte maxSpeak, byte speak, byte maxApply, byte Apply, int commandId)
     {
         // Sub-command 0x40 is followed by four counts, and each count must fit in one byte.
-        return CommandHandler.BuildHPBCP(HeadType.HostToTerm, 65535, 0, CommandType.SpeakControl, new byte[] { 0x40, maxSpeak, speak, maxApply, Apply });
+        return CommandHandler.BuildHPBCP(HeadType.HostToTerm, CommandType.BroadcastPointID, 0, CommandType.SpeakControl, new byte[] { 0x40, maxSpeak, speak, maxApply, Apply });
     }
 
     /// <summary>
