@@ -89,19 +89,12 @@ public static class CommandHandler
 
     public static string[] EnumList(System.Type enumType)
     {
-        List<string> data = new List<string>();
-        var names = System.Enum.GetNames(enumType);
-        foreach (var item in names)
-        {
-            data.Add(item);
-        }
-        return data.ToArray();
+        return System.Enum.GetNames(enumType);
     }
 
     public static TEnum GetEnumData<TEnum>(string enumName)
     {
-        var data = System.Enum.Parse(typeof(TEnum), enumName);
-        return (TEnum)data;
+        return (TEnum)System.Enum.Parse(typeof(TEnum), enumName);
     }
     #endregion
     #region 数据读取
@@ -170,8 +163,7 @@ public static class CommandHandler
 
     public static byte[] Convert4bit(int data)
     {
-        byte[] bytes = new byte[4] { (byte)(data >> 24), (byte)(data >> 16), (byte)(data >> 8), (byte)data };
-        return bytes;
+        return new byte[4] { (byte)(data >> 24), (byte)(data >> 16), (byte)(data >> 8), (byte)data };
     }
 
     public static int Convert4bitBack(byte[] data)
@@ -182,14 +174,12 @@ public static class CommandHandler
 
     public static byte[] Convert2bit(int data)
     {
-        byte[] bytes = new byte[2] { (byte)(data >> 8), (byte)data };
-        return bytes;
+        return new byte[2] { (byte)(data >> 8), (byte)data };
     }
 
     public static int Convert2bitBack(byte[] data)
     {
-        var data1 = (data[0] << 8) + data[1];
-        return data1;
+        return (data[0] << 8) + data[1];
     }
 
     /// <summary>

@@ -363,10 +363,9 @@ namespace Swan.IPCAS.Command
         /// <returns></returns>
         public static byte[] PowerOnCmd(int TargetId = CommandType.BroadcastPointID, int connamdId = 0)
         {
-            byte[] headType = HeadType.HostToTerm;
             // 0x01 powers on and 0x00 powers off; both defaults target 65535 with the
             // host-to-terminal header.
-            return CommandHandler.BuildHPBCP(headType, TargetId, connamdId, CommandType.Config, new byte[] { ConfigType.PowerControl, 0X01 });
+            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, TargetId, connamdId, CommandType.Config, new byte[] { ConfigType.PowerControl, 0X01 });
         }
 
         /// <summary>
@@ -377,8 +376,7 @@ namespace Swan.IPCAS.Command
         /// <returns></returns>
         public static byte[] PowerOffCmd(int TargetId = CommandType.BroadcastPointID, int connamdId = 0)
         {
-            byte[] headType = HeadType.HostToTerm;
-            return CommandHandler.BuildHPBCP(headType, TargetId, connamdId, CommandType.Config, new byte[] { ConfigType.PowerControl, 0X00 });
+            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, TargetId, connamdId, CommandType.Config, new byte[] { ConfigType.PowerControl, 0X00 });
         }
         
         /// <summary>
@@ -426,8 +424,7 @@ namespace Swan.IPCAS.Command
             dataList.Add(ConfigType.SetImageStart);
             dataList.AddRange(CommandHandler.Convert2bit(width));
             dataList.AddRange(CommandHandler.Convert2bit(height));
-            var data = CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config,  dataList.ToArray());
-            return data;
+            return CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config,  dataList.ToArray());
         }
 
         /// <summary>
@@ -446,8 +443,7 @@ namespace Swan.IPCAS.Command
             dataList.AddRange(CommandHandler.Convert2bit(frame));
             dataList.AddRange(CommandHandler.Convert2bit(buffer.Length));
             dataList.AddRange(buffer);
-            var data = CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, dataList.ToArray());
-            return data;
+            return CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, dataList.ToArray());
         }
 
         /// <summary>
@@ -462,8 +458,7 @@ namespace Swan.IPCAS.Command
             List<byte> dataList = new List<byte>();
             dataList.Add(ConfigType.SetImageEnd);
 
-            var data = CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, dataList.ToArray());
-            return data;
+            return CommandHandler.BuildHPBCP(headType, targetId, commandId, CommandType.Config, dataList.ToArray());
         }
     }
 }

@@ -51,19 +51,11 @@ namespace Swan.IPCAS.Command
 
 
         /// <summary>
-        /// The catch only rethrows, so exceptions from BuildHPBCP reach the caller unchanged.
+        /// Exceptions from BuildHPBCP reach the caller unchanged.
         /// </summary>
         public static byte[] CreateMessage(int targetId, byte[] data)
         {
-            try
-            {
-                var buffer = CommandHandler.BuildHPBCP(HeadType.HostToTerm, targetId, 0, CommandType.OnDemand, data);
-                return buffer;
-            }
-            catch
-            {
-                throw;
-            }
+            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, targetId, 0, CommandType.OnDemand, data);
         }
 
 
@@ -96,8 +88,7 @@ namespace Swan.IPCAS.Command
             datas.AddRange(CommandHandler.Convert2bit(frameNo));
             datas.AddRange(data);
 
-            var buffer = CommandHandler.BuildHPBCP(HeadType.HostToTerm, targetId, 0, CommandType.OnDemand, datas.ToArray());
-            return buffer;
+            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, targetId, 0, CommandType.OnDemand, datas.ToArray());
         }
 
         public static byte[] End(byte onDemandSubCmd, int targetId, int frameNo)
@@ -106,8 +97,7 @@ namespace Swan.IPCAS.Command
             data.Add(onDemandSubCmd);
             data.AddRange(CommandHandler.Convert2bit(frameNo));
 
-            var buffer = CommandHandler.BuildHPBCP(HeadType.HostToTerm, targetId, 0, CommandType.OnDemand, data.ToArray());
-            return buffer;
+            return CommandHandler.BuildHPBCP(HeadType.HostToTerm, targetId, 0, CommandType.OnDemand, data.ToArray());
         } 
         #endregion
 
@@ -165,8 +155,7 @@ namespace Swan.IPCAS.Command
             List<byte> data = new List<byte>();
             data.Add(OnDemandSubCmd.RefreshDb);
             // Broadcast to 65535 from PC to terminal, asking it to refresh its on-demand database.
-            var buffer = CommandHandler.BuildHPBCP(HeadType.PcToTerm, CommandType.BroadcastPointID, 0, CommandType.OnDemand, data.ToArray());
-            return buffer;
+            return CommandHandler.BuildHPBCP(HeadType.PcToTerm, CommandType.BroadcastPointID, 0, CommandType.OnDemand, data.ToArray());
         }
 
     }

@@ -44,36 +44,28 @@ public class UpdateTermBuilder
     /// <returns></returns>
     public static byte[] UpdateTermData(int frameNo, ref int offset, byte[] data, int messageDataCount = 1024)
     {
-        try
+        if (data == null || offset >= data.Length)
         {
-            byte[] message = null;
-            if (data == null || offset >= data.Length)
-            {
-                messageDataCount = 0;
-            }
-            // When data is null, this line reads data.Length and throws, and the catch below
-            // rethrows it. When offset is at or past the end, the count is already 0 here.
-            if (offset + messageDataCount > data.Length)
-            {
-                // The last packet is cut down to the bytes that remain. For example, 2500 bytes
-                // give packets of 1024, 1024 and 452.
-                messageDataCount = data.Length - offset;
-            }
-            message = new byte[6 + messageDataCount];
-            Head.CopyTo(message, 0);
-            // The length field holds the payload size only, not the 6-byte header.
-            Convert2bit(messageDataCount).CopyTo(message, 2);
-            Convert2bit(frameNo).CopyTo(message, 4);
-            System.Array.Copy(data, offset, message, 6, messageDataCount);
-            // The caller's offset advances by the bytes consumed, so repeated calls walk through
-            // the buffer.
-            offset += messageDataCount;
-            return message;
+            messageDataCount = 0;
         }
-        catch
+        // When data is null, this line reads data.Length and throws. When offset is at or past
+        // the end, the count is already 0 here.
+        if (offset + messageDataCount > data.Length)
         {
-            throw;
+            // The last packet is cut down to the bytes that remain. For example, 2500 bytes
+            // give packets of 1024, 1024 and 452.
+            messageDataCount = data.Length - offset;
         }
+        byte[] message = new byte[6 + messageDataCount];
+        Head.CopyTo(message, 0);
+        // The length field holds the payload size only, not the 6-byte header.
+        Convert2bit(messageDataCount).CopyTo(message, 2);
+        Convert2bit(frameNo).CopyTo(message, 4);
+        System.Array.Copy(data, offset, message, 6, messageDataCount);
+        // The caller's offset advances by the bytes consumed, so repeated calls walk through
+        // the buffer.
+        offset += messageDataCount;
+        return message;
     }
 
     /// <summary>
@@ -94,14 +86,12 @@ public class UpdateTermBuilder
     private static byte[] Convert4bit(int len)
     {
         // Big-endian order. For example, 0x00012345 is written as 00 01 23 45.
-        byte[] bytes = new byte[4] { (byte)(len >> 24), (byte)(len >> 16), (byte)(len >> 8), (byte)len };
-        return bytes;
+        return new byte[4] { (byte)(len >> 24), (byte)(len >> 16), (byte)(len >> 8), (byte)len };
     }
 
     private static byte[] Convert2bit(int len)
     {
         // Only the low 16 bits are kept, so values above 65535 wrap around.
-        byte[] bytes = new byte[2] { (byte)(len >> 8), (byte)len };
-        return bytes;
+        return new byte[2] { (byte)(len >> 8), (byte)len };
     }
 }
