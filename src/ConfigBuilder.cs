@@ -54,18 +54,18 @@ namespace Swan.IPCAS.Command
         //语言配置
         public enum Language
         {
-            SimplifiedChinese = (byte)0x00,
-            TraditionalChinese = (byte)0x01,
+            SimplifiedChinese = 0x00,
+            TraditionalChinese = 0x01,
 
-            Mongolian = (byte)0x02,
+            Mongolian = 0x02,
 
-            UighurLanguage = (byte)0x03,
+            UighurLanguage = 0x03,
 
-            Korean = (byte)0x04,
+            Korean = 0x04,
 
-            English = (byte)0x10,
-            French = (byte)0x20,
-            Russian = (byte)0x30,
+            English = 0x10,
+            French = 0x20,
+            Russian = 0x30,
         }
 
         /// <summary>
@@ -303,11 +303,11 @@ namespace Swan.IPCAS.Command
 
                 if (info.isterm)
                 {
-                    data.Add((byte)0x01);
+                    data.Add(0x01);
                 }
                 else
                 {
-                    data.Add((byte)0x00);
+                    data.Add(0x00);
                 }
                 data.AddRange(CommandHandler.Convert2bit(info.Id));
 

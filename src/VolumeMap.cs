@@ -59,7 +59,7 @@ namespace Swan.IPCAS.Command
                     for (int i = 0; i + x <= vol; i++)
                     {
                         if (i + x < 0) continue;   //过滤小音量无效数据。
-                        double v = (double)i / (double)vol * 100;                 //原始音量值。
+                        double v = (double)i / vol * 100;                 //原始音量值。
                         // The log base is 1.01154, so the percentage v, from 0 to 100, maps to
                         // about 0 to 402 before the byte cast.
                         double n = Math.Log10(v + 1) / Math.Log10(y);            //插值计算。
@@ -91,7 +91,7 @@ namespace Swan.IPCAS.Command
                         Volumes[i] = (byte)i;
                         // The linear map is the identity, where display value i maps to device
                         // value i for 0 to 255.
-                        ShowVolumes[Volumes[(byte)i]] = i;
+                        ShowVolumes[Volumes[i]] = i;
                     }
                     break;
             }
