@@ -206,14 +206,14 @@ namespace Swan.IPCAS.Command
         public static byte[] PasswordConfCmd(byte[] headtype, int password, int targetId, int commandId)
         {
             // Command ID 0 is sent whatever commandId is.
-            return CommandHandler.BuildHPBCP(headtype, targetId, 0, CommandType.Config, passwordConveter(password));
+            return CommandHandler.BuildHPBCP(headtype, targetId, 0, CommandType.Config, PasswordConverter(password));
         }
 
         /// <summary>
         /// Packs the password into [0x80, high, mid, low], big-endian over 24 bits; 123456 gives
         /// 0x80, 0x01, 0xE2, 0x40.
         /// </summary>
-        private static byte[] passwordConveter(int password)
+        private static byte[] PasswordConverter(int password)
         {
             byte[] passByte = new byte[4];
             passByte[0] = 0x80;
@@ -402,10 +402,10 @@ namespace Swan.IPCAS.Command
         {
             // The name is UTF-8 with no length prefix or terminator; its length comes only from
             // the packet data length.
-            byte[] name_bytes = Encoding.UTF8.GetBytes(name);
+            byte[] nameBytes = Encoding.UTF8.GetBytes(name);
             List<byte> dataList = new List<byte>();
             dataList.Add(ConfigType.SetTermName);
-            dataList.AddRange(name_bytes);
+            dataList.AddRange(nameBytes);
             return CommandHandler.BuildHPBCP(headType, TargetId, connamdId, CommandType.Config, dataList.ToArray());
         }
 

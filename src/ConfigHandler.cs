@@ -14,11 +14,11 @@ public class ConfigHandler
         return CommandType.IsConfig(GetCommandType(message));
     }
 
-    private byte GetSubCMD(byte[] mesaage)
+    private byte GetSubCMD(byte[] message)
     {
         // Assumes the message's data section holds at least one byte. An empty section throws
         // IndexOutOfRangeException.
-        return GetData(mesaage)[0];
+        return GetData(message)[0];
     }
 
     private bool ReponseTermName(byte[] message)
