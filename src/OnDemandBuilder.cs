@@ -13,7 +13,8 @@ namespace Swan.IPCAS.Command
 
         #region  下载文件相关
         /// <summary>
-        /// 开始点播        /// </summary>
+        /// 开始点播
+        /// </summary>
         /// <param name="onDemandSubCmd">OnDemandSubCmd</param>
         /// <param name="TargetId"></param>
         /// <returns></returns>
@@ -60,7 +61,8 @@ namespace Swan.IPCAS.Command
 
 
         /// <summary>
-        /// 开始点播        /// </summary>
+        /// 开始点播
+        /// </summary>
         /// <param name="onDemandSubCmd">OnDemandSubCmd</param>
         /// <param name="TargetId"></param>
         /// <returns></returns>
